@@ -24,6 +24,7 @@ public class PlayerController: MonoBehaviour
     void Update()
     {
         Movement();
+        if (applyAnimation) AttackAnim();
     }
 
     void AttackAnim()
