@@ -8,12 +8,10 @@ public readonly struct GameUtility
     {
         List<Vector3> traj = new List<Vector3>();
 
-        // Loops while t < pointCount / 0.1 in steps of 0.1, so it yields about pointCount * 100
-        // points, not pointCount.
-        float t_MAX = pointCount / dt;
+        // One point each dt from t = 0, pointCount points in all.
         float t = 0;
 
-        while (t < t_MAX)
+        while (traj.Count < pointCount)
         {
             // direction is scaled, not normalized, so its length multiplies initSpeed.
             Vector3 dPos = initSpeed * direction;

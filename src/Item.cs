@@ -12,9 +12,9 @@ public class Item : ScriptableObject
     public string description;
 
     /// <summary>
-    /// Integer division: itemsPerSlot 3 gives 20 / 3 = 6, not 6.67. Stacks of 20 cost 1 each.
+    /// A slot holds 20: itemsPerSlot 3 gives 20 / 3 = 6.67 each, so three fill one slot.
     /// </summary>
-    public float SpaceCost => nonStackable ? 20 : 20 / itemsPerSlot;
+    public float SpaceCost => nonStackable ? 20 : 20f / itemsPerSlot;
 
     public virtual void Use(LivingEntity user)
     {
