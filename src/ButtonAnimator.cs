@@ -53,6 +53,7 @@ public class ButtonAnimator : MonoBehaviour, IPointerEnterHandler, IPointerExitH
             t += dt * animationSpeed;
             yield return null;
         }
+        transform.localScale = maxScale;
     }
 
     IEnumerator ExitAnim()
@@ -61,13 +62,13 @@ public class ButtonAnimator : MonoBehaviour, IPointerEnterHandler, IPointerExitH
         float t = 0;
         while (t < scalePercentage)
         {
-            // Divides maxScale by 1 + t, so the scale ends near the original: 1.135 / 1.13 ≈
-            // 1.004.
+            // Divides maxScale by 1 + t; the loop stops short, so the end sets the original.
             var rate = 1 / (t + 1);
             transform.localScale = rate * maxScale;
             t += dt * animationSpeed;
             yield return null;
         }
+        transform.localScale = originalScale;
         isPlaying = false;
     }
 }

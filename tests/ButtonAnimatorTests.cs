@@ -19,7 +19,7 @@ public class ButtonAnimatorTests
         animator.animationSpeed = 1;
         animator.OnPointerEnter(new PointerEventData());
         RunFrames(20);
-        Assert.Equal(2 * 1.13f, button.transform.localScale.x, 3);
+        Assert.Equal(2 * 1.135f, button.transform.localScale.x, 3);
         animator.OnPointerExit(new PointerEventData());
         RunFrames(20);
         Assert.InRange(button.transform.localScale.x, 2 * 0.99f, 2 * 1.01f);
