@@ -48,8 +48,7 @@ public class ButtonAnimator : MonoBehaviour, IPointerEnterHandler, IPointerExitH
         // 0.135).
         while (t < scalePercentage)
         {
-            var rate = t + 1;
-            transform.localScale = rate * originalScale;
+            transform.localScale = (t + 1) * originalScale;
             t += dt * animationSpeed;
             yield return null;
         }
@@ -63,8 +62,7 @@ public class ButtonAnimator : MonoBehaviour, IPointerEnterHandler, IPointerExitH
         while (t < scalePercentage)
         {
             // Divides maxScale by 1 + t; the loop stops short, so the end sets the original.
-            var rate = 1 / (t + 1);
-            transform.localScale = rate * maxScale;
+            transform.localScale = 1 / (t + 1) * maxScale;
             t += dt * animationSpeed;
             yield return null;
         }
